@@ -1,0 +1,2 @@
+#:project src
+System.Console.WriteLine(new RSSFeedReader.ClassFeedReader.ManagedClass().ReadLine(args[0]));
