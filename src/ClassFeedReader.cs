@@ -30,7 +30,7 @@ namespace RSSFeedReader
                     sFeed += "#";
                     foreach (SyndicationItem item in feed.Items)
                     {
-                        sFeed += item.Title.Text;
+                        sFeed += item.Title?.Text;
                         // Every title gets a trailing "#", so a feed with two entries returns
                         // "Title#link#A#B#".
                         sFeed += "#";

@@ -9,7 +9,7 @@ public class FeedTests
     {
         string path = Path.GetTempFileName();
         File.WriteAllText(path, "<rss version=\"2.0\"><channel><title>Title</title>" + link
-            + string.Concat(Array.ConvertAll(items, i => "<item><title>" + i + "</title></item>")) + "</channel></rss>");
+            + string.Concat(Array.ConvertAll(items, i => "<item>" + (i == null ? "<description>D</description>" : "<title>" + i + "</title>") + "</item>")) + "</channel></rss>");
         return path;
     }
 
@@ -17,7 +17,7 @@ public class FeedTests
     public void ReadLineJoinsTitleLinkAndItemTitles()
     {
         var reader = new ClassFeedReader.ManagedClass();
-        reader.ReadLine(Feed("<link>http://old.test/</link>", "Old"));
+        Assert.Equal("Title#http://old.test/#Old##", reader.ReadLine(Feed("<link>http://old.test/</link>", "Old", null)));
         Assert.Equal("Title#http://feed.test/#A#B#", reader.ReadLine(Feed("<link>http://feed.test/</link>", "A", "B")));
         Assert.Equal("Title#http://feed.test/#A#B#", reader.sFeed);
     }
